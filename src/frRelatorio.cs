@@ -102,6 +102,7 @@ namespace Relatorios
             reportViewer1.LocalReport.ReportPath = strFormulario;
             reportViewer1.LocalReport.DisplayName = strNomeArquivo;
             reportViewer1.LocalReport.EnableExternalImages = true;
+            reportViewer1.LocalReport.DataSources.Clear();
 
             ReportDataSource dadosCarregados = new ReportDataSource();
 

@@ -48,6 +48,8 @@ public class ct_cabecalho {
     
     private string formularioField;
     
+    private string logoBancoField;
+    
     public string nomeRelatorio {
         get {
             return this.nomeRelatorioField;
@@ -91,6 +93,15 @@ public class ct_cabecalho {
         }
         set {
             this.formularioField = value;
+        }
+    }
+    
+    public string logoBanco {
+        get {
+            return this.logoBancoField;
+        }
+        set {
+            this.logoBancoField = value;
         }
     }
 }

@@ -27,9 +27,8 @@ namespace Relatorios.Business
             Boolean Validar;
             for (int I = 0; I < DadosXml.Tables["dados"].Rows.Count; I++)
             {
-                // Only a field named exactly "instrucao" is joined into instrucoes. Numbered
-                // variants fall through to the column lookup below.
-                if (DadosXml.Tables["dados"].Rows[I]["nomeCampo"].ToString().ToLower() == "instrucao")
+                // Every "instrucao..." field is joined into instrucoes, one per line.
+                if (DadosXml.Tables["dados"].Rows[I]["nomeCampo"].ToString().ToLower().StartsWith("instrucao"))
                 {
                     //validar se ja tem instrução
                     if (!Row["instrucoes"].Equals(""))

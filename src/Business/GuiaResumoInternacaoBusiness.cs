@@ -32,7 +32,7 @@ namespace Relatorios.Business
                 // "instrucoes" column, in input order, instead of getting its own column.
                 if (DadosXml.Tables["dados"].Rows[i]["nomeCampo"].ToString().ToLower().StartsWith("instrucao"))
                 {
-                    // A new row holds DBNull, which reads as "", so the first line gets no leading
+                    // A new row holds "", so the first line gets no leading
                     // break. For example, instrucao1="A" then instrucao2="B" gives "A\nB".
                     if (!(dr["instrucoes"].ToString().Equals("")))
                         dr["instrucoes"] = dr["instrucoes"] + "\n";

@@ -30,7 +30,7 @@ namespace Relatorios.Business
             {
                 if (DadosXml.Tables["dados"].Rows[i]["nomeCampo"].ToString().ToLower().StartsWith("instrucao"))
                 {
-                    // "instrucoes" starts as DBNull, which reads as "". The line break is
+                    // "instrucoes" starts as "". The line break is
                     // therefore added only between entries, never before the first one.
                     if (!(dr["instrucoes"].ToString().Equals("")))
                         dr["instrucoes"] = dr["instrucoes"] + "\n";

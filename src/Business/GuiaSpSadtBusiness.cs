@@ -36,7 +36,7 @@ namespace Relatorios.Business
             {
                 if (DadosXml.Tables["dados"].Rows[i]["nomeCampo"].ToString().ToLower().StartsWith("instrucao"))
                 {
-                    // DBNull reads as "", so entries are joined with "\n" and have no leading
+                    // The cell starts as "", so entries are joined with "\n" and have no leading
                     // break. For example, "X","Y" gives "X\nY".
                     if (!(dr["instrucoes"].ToString().Equals("")))
                         dr["instrucoes"] = dr["instrucoes"] + "\n";

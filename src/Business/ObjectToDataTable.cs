@@ -13,7 +13,7 @@ namespace Relatorios.Business
     {
         /// <summary>
         /// One column per public property, named and typed like the property. Column order follows
-        /// GetProperties, which the row-closing logic relies on.
+        /// GetProperties, which the row-closing logic relies on. String columns start as "".
         /// </summary>
         public static DataTable CreateDataTable(Type tipoDataTable)
         {
@@ -22,6 +22,7 @@ namespace Relatorios.Business
             foreach (PropertyInfo field in tipoDataTable.GetProperties())
             {
                 ret.Columns.Add(new DataColumn(field.Name, field.PropertyType));
+                if (field.PropertyType == typeof(string)) ret.Columns[field.Name].DefaultValue = "";
             }
 
             return ret;

@@ -111,14 +111,13 @@ namespace Relatorios.Business
                         // Throws if no "item*" field came before the first control number, because
                         // descricao is still null.
                         row["descricao"] = descricao.ToUpper();
-                        // Calling Equals on a null string throws, so this never replaces null.
-                        if (qtde.Equals(null))
+                        if (qtde == null)
                             qtde = "";
                         row["qtde"] = qtde;
-                        if (valor.Equals(null))
+                        if (valor == null)
                             valor = "";
                         row["valor"] = valor;
-                        if (numcontrol.Equals(null))
+                        if (numcontrol == null)
                             numcontrol = "";
                         row["numcontrol"] = numcontrol;
 

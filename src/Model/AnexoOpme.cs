@@ -404,5 +404,7 @@ namespace Relatorios.Model
         /// Observações
         /// </summary>
         public string observacao { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

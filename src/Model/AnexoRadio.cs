@@ -179,5 +179,7 @@ namespace Relatorios.Model
         /// Data de Solicitação
         /// </summary>
         public string dataSolicitacao { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

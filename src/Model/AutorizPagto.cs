@@ -50,5 +50,7 @@ namespace Relatorios.Model
         /// </summary>
         public string vlrTotalBorderaux { get; set; }
 
+        public string instrucoes { get; set; }
+
     }
 }

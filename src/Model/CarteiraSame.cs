@@ -30,5 +30,7 @@ namespace Relatorios.Model
         public string titular { get; set; }
 
         public string parentesco { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

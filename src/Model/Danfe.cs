@@ -95,5 +95,7 @@ namespace Relatorios.Model
         public string dadosAdicionais2 { get; set; }
 
         public string dadosAdicionais3 { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

@@ -91,5 +91,7 @@ namespace Relatorios.Model
         public string ultimoAtd2 { get; set; }
 
         public string ultimoAtd3 { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

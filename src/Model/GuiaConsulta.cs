@@ -57,5 +57,7 @@ namespace Relatorios.Model
 
         public string observacao { get; set; }
 
+        public string instrucoes { get; set; }
+
     }
 }

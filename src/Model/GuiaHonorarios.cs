@@ -46,5 +46,7 @@ namespace Relatorios.Model
         /// Fee total is supplied, not summed from the item rows.
         /// </summary>
         public string valorTotalHonorarios { get; set; }
+
+        public string instrucoes { get; set; }
     }
 }

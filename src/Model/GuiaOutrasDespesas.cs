@@ -33,5 +33,7 @@ namespace Relatorios.Model
         /// </summary>
         public string totalGeral { get; set; }
 
+        public string instrucoes { get; set; }
+
     }
 }

@@ -203,5 +203,7 @@ namespace Relatorios.Model
 
         public string cbo6 { get; set; }
 
+        public string instrucoes { get; set; }
+
     }
 }

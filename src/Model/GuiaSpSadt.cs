@@ -131,6 +131,7 @@ namespace Relatorios.Model
         public string fatorRedAcresExec6 { get; set; }
         public string valorUnitarioExec6 { get; set; }
         public string valorTotalExec6 { get; set; }
+        public string instrucoes { get; set; }
 
     }
 
