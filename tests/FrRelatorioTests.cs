@@ -1,7 +1,12 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Microsoft.Reporting.WinForms;
+using Relatorio.Schema;
 using Xunit;
 
 namespace Relatorios.Tests
@@ -55,6 +60,63 @@ namespace Relatorios.Tests
             string texto = TextoDoPdf(pdf);
             Assert.Contains("registroAns = 123456", texto);
             Assert.Contains("nome = Maria da Silva", texto);
+            Assert.Empty(upload.GetFiles("*.xml"));
+        }
+
+        [Fact]
+        public void EachRequestOfARunGivesItsOwnPdf()
+        {
+            string pdfA = Path.Combine(saida, "a.pdf"), pdfB = Path.Combine(saida, "b.pdf");
+            Pedido.Xml("FaturaGeral", 3, pdfA, "emitNome01", "Operadora A", "descricao", "mensalidade A", "beneficiario", "Ana",
+                "quantidade", "1", "valorUnitario", "10,00", "valorTotal", "10,00").Save(Path.Combine(upload.FullName, "a.xml"));
+            XElement pedidoB = Pedido.Xml("FaturaGeral", 10, pdfB, "emitNome01", "Operadora B");
+            pedidoB.Element("cabecalho").Element("logoBanco").Value = "/logos/banco.png";
+            pedidoB.Save(Path.Combine(upload.FullName, "b.xml"));
+
+            Executar();
+
+            string textoA = TextoDoPdf(pdfA), textoB = TextoDoPdf(pdfB);
+            Assert.Contains("emitNome01 = Operadora A", textoA);
+            Assert.Contains("beneficiario = ANA", textoA);
+            Assert.Contains("PathLogoBanco = " + ConfigurationManager.AppSettings["ImagemLogotipoBanco"], textoA);
+            Assert.Contains("emitNome01 = Operadora B", textoB);
+            Assert.Contains("PathLogoBanco = /logos/banco.png", textoB);
+            Assert.DoesNotContain("Operadora A", textoB);
+            Assert.DoesNotContain("ANA", textoB);
+            Assert.Empty(upload.GetFiles("*.xml"));
+        }
+
+        [Fact]
+        public void AnUnknownReportWritesNothing()
+        {
+            string pdf = Path.Combine(saida, "nada.pdf");
+            Pedido.Xml("RelatorioInexistente", 3, pdf, "nome", "Carlos").Save(Path.Combine(upload.FullName, "nada.xml"));
+
+            Executar();
+
+            Assert.False(File.Exists(pdf));
+            Assert.Empty(upload.GetFiles("*.xml"));
+        }
+
+        [Fact]
+        public void ARequestWrittenWithSchemasHelperIsShownOnScreen()
+        {
+            relatorio pedido = new relatorio();
+            pedido.cabecalho = new ct_cabecalho { nomeRelatorio = "GuiaConsulta", administradora = "1", tipoExibicao = st_tipoExibicao.Item1,
+                nomeArquivo = "", formulario = "GuiaConsulta.rdlc", logoBanco = "VAZIO" };
+            pedido.dados = new[] { new ct_dados { nomeCampo = "nome", valorCampo = "Maria da Silva" } };
+            SchemasHelper.SerializeToXML(pedido, "").Save(Path.Combine(upload.FullName, "tela.xml"));
+
+            using (frRelatorio tela = new frRelatorio())
+            {
+                tela.Show();
+
+                Assert.True(tela.ShowInTaskbar);
+                ReportViewer visualizador = tela.Controls.OfType<ReportViewer>().Single();
+                DataTable guia = (DataTable)visualizador.LocalReport.DataSources.Single().Value;
+                Assert.Equal("Maria da Silva", guia.Rows[0]["nome"]);
+                tela.Close();
+            }
             Assert.Empty(upload.GetFiles("*.xml"));
         }
     }
