@@ -39,18 +39,23 @@ namespace Relatorios.Tests
         private static readonly Dictionary<string, Tuple<Type, Func<DataSet, ReportDataSource>>> Itens =
             new Dictionary<string, Tuple<Type, Func<DataSet, ReportDataSource>>>
             {
-                { "FaturaGeralItens", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(FaturaGeralItens), d => new FaturaGeralBusiness().OrganizarItens(d)) },
-                { "GuiaOutrasDespesasDespesas", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaOutrasDespesasDespesas), d => new GuiaOutrasDespesasBusiness().OrganizarFilhas(d)) },
-                { "GuiaSolicitacaoInternacaoItens", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaSolicitacaoInternacaoItens), d => new GuiaSolicitacaoInternacaoBusiness().OrganizarFilhas(d)) },
-                { "GuiaHonorarioItens", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaHonorarioItens), d => new GuiaHonorarioBusiness().OrganizarFilha1(d)) },
-                { "GuiaHonorarioEquipe", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaHonorarioEquipe), d => new GuiaHonorarioBusiness().OrganizarFilha2(d)) },
-                { "GuiaSpSadtSolicitados", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaSpSadtSolicitados), d => new GuiaSpSadtBusiness().OrganizarFilha1(d)) },
-                { "GuiaSpSadtExecutantes", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaSpSadtExecutantes), d => new GuiaSpSadtBusiness().OrganizarFilha3(d)) },
-                { "GuiaSpSadtExecutados", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaSpSadtExecutados), d => new GuiaSpSadtBusiness().OrganizarFilha4(d)) },
-                { "GuiaResumoInternacaoItens", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(GuiaResumoInternacaoItens), d => new GuiaResumoInternacaoBusiness().OrganizarFilha1(d)) },
-                { "AnexoQuimioMedicamentos", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(AnexoQuimioMedicamentos), d => new AnexoQuimioBusiness().OrganizarFilhas(d)) },
-                { "AutorizPagtoTitulo", Tuple.Create<Type, Func<DataSet, ReportDataSource>>(typeof(AutorizPagtoTitulo), d => new AutorizPagtoBusiness().OrganizarFilha1(d)) },
+                { "FaturaGeralItens", Item(typeof(FaturaGeralItens), d => new FaturaGeralBusiness().OrganizarItens(d)) },
+                { "GuiaOutrasDespesasDespesas", Item(typeof(GuiaOutrasDespesasDespesas), d => new GuiaOutrasDespesasBusiness().OrganizarFilhas(d)) },
+                { "GuiaSolicitacaoInternacaoItens", Item(typeof(GuiaSolicitacaoInternacaoItens), d => new GuiaSolicitacaoInternacaoBusiness().OrganizarFilhas(d)) },
+                { "GuiaHonorarioItens", Item(typeof(GuiaHonorarioItens), d => new GuiaHonorarioBusiness().OrganizarFilha1(d)) },
+                { "GuiaHonorarioEquipe", Item(typeof(GuiaHonorarioEquipe), d => new GuiaHonorarioBusiness().OrganizarFilha2(d)) },
+                { "GuiaSpSadtSolicitados", Item(typeof(GuiaSpSadtSolicitados), d => new GuiaSpSadtBusiness().OrganizarFilha1(d)) },
+                { "GuiaSpSadtExecutantes", Item(typeof(GuiaSpSadtExecutantes), d => new GuiaSpSadtBusiness().OrganizarFilha3(d)) },
+                { "GuiaSpSadtExecutados", Item(typeof(GuiaSpSadtExecutados), d => new GuiaSpSadtBusiness().OrganizarFilha4(d)) },
+                { "GuiaResumoInternacaoItens", Item(typeof(GuiaResumoInternacaoItens), d => new GuiaResumoInternacaoBusiness().OrganizarFilha1(d)) },
+                { "AnexoQuimioMedicamentos", Item(typeof(AnexoQuimioMedicamentos), d => new AnexoQuimioBusiness().OrganizarFilhas(d)) },
+                { "AutorizPagtoTitulo", Item(typeof(AutorizPagtoTitulo), d => new AutorizPagtoBusiness().OrganizarFilha1(d)) },
             };
+
+        private static Tuple<Type, Func<DataSet, ReportDataSource>> Item(Type modelo, Func<DataSet, ReportDataSource> organizar)
+        {
+            return Tuple.Create(modelo, organizar);
+        }
 
         public RegrasTests()
         {
