@@ -25,6 +25,7 @@ namespace Relatorios
             string strCaminho = ConfigurationSettings.AppSettings["UploadFolder"];
             DirectoryInfo dirInfo = new DirectoryInfo(strCaminho);
             FileInfo[] aFiles = dirInfo.GetFiles("*", SearchOption.AllDirectories);
+            FileInfo ArquivoAtual = null;
 
             try
             {
@@ -34,6 +35,7 @@ namespace Relatorios
                 {
                     if (Arquivo.Extension.Equals(".xml"))
                     {
+                        ArquivoAtual = Arquivo;
                         dsDados = new DataSet();
                         dsDados.ReadXml(Arquivo.FullName);
                         gerarImpressao(dsDados);
@@ -43,11 +45,11 @@ namespace Relatorios
             }
             catch (Exception ex)
             {
-                // apagando os relatorios que contém inconsistencia.
+                // apagando o relatorio que contém inconsistencia.
 
                 foreach (FileInfo Arquivo in aFiles)
                 {
-                    if (Arquivo.Extension.Equals(".xml"))
+                    if (Arquivo == ArquivoAtual)
                     {
                         Arquivo.Delete();
                     }
@@ -426,6 +428,11 @@ namespace Relatorios
 
                     if (save.ShowDialog() == DialogResult.OK)
                         strNomeArquivo = save.FileName;
+                    else
+                    {
+                        Close();
+                        return;
+                    }
                 }
 
                 FileStream fs = new FileStream(strNomeArquivo, FileMode.Create);

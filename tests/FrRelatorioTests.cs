@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
 using Relatorio.Schema;
@@ -28,11 +30,49 @@ namespace Relatorios.Tests
         public void Dispose()
         {
             Directory.Delete(saida, true);
+            upload.Delete(true);
         }
 
         private static void Executar()
         {
             typeof(frRelatorio).Assembly.EntryPoint.Invoke(null, null);
+        }
+
+        /// <summary>
+        /// Runs the program in a fresh application domain, as a new process would, and closes each
+        /// dialog it opens as a user cancels it; returns their titles.
+        /// </summary>
+        private static string[] ExecutarFechandoDialogos()
+        {
+            AppDomain dominio = AppDomain.CreateDomain("execucao", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                dominio.DoCallBack(FecharDialogosAoExecutar);
+                return (string[])dominio.GetData("dialogos");
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+            }
+        }
+
+        private static void FecharDialogosAoExecutar()
+        {
+            List<string> dialogos = new List<string>();
+            using (Timer relogio = new Timer { Interval = 200 })
+            {
+                relogio.Tick += delegate
+                {
+                    foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        dialogos.Add(dialogo.Text);
+                        dialogo.Close();
+                    }
+                };
+                relogio.Start();
+                Executar();
+            }
+            AppDomain.CurrentDomain.SetData("dialogos", dialogos.ToArray());
         }
 
         private static string TextoDoPdf(string pdf)
@@ -96,6 +136,35 @@ namespace Relatorios.Tests
 
             Assert.False(File.Exists(pdf));
             Assert.Empty(upload.GetFiles("*.xml"));
+        }
+
+        [Fact]
+        public void AFailedRequestIsDeletedAndTheOthersWaitForTheNextRun()
+        {
+            string pdf = Path.Combine(saida, "boa.pdf");
+            File.WriteAllText(Path.Combine(upload.FullName, "ruim.xml"), "<relatorio><cabecalho>");
+            string boa = Path.Combine(upload.CreateSubdirectory("seguinte").FullName, "boa.xml");
+            Pedido.Xml("GuiaConsulta", 3, pdf, "nome", "Bia").Save(boa);
+
+            string[] dialogos = ExecutarFechandoDialogos();
+
+            Assert.Equal(new[] { "Inconsistência" }, dialogos);
+            Assert.False(File.Exists(Path.Combine(upload.FullName, "ruim.xml")));
+            Assert.True(File.Exists(boa));
+        }
+
+        [Fact]
+        public void CancellingTheSaveDialogSkipsThatRequestAndPrintsTheNext()
+        {
+            string pdf = Path.Combine(saida, "boa.pdf");
+            Pedido.Xml("GuiaConsulta", 3, "", "nome", "Sem Nome").Save(Path.Combine(upload.FullName, "semnome.xml"));
+            Pedido.Xml("GuiaConsulta", 3, pdf, "nome", "Bia").Save(Path.Combine(upload.CreateSubdirectory("seguinte").FullName, "boa.xml"));
+
+            string[] dialogos = ExecutarFechandoDialogos();
+
+            Assert.DoesNotContain("Inconsistência", dialogos);
+            Assert.Contains("nome = Bia", TextoDoPdf(pdf));
+            Assert.Empty(upload.GetFiles("*.xml", SearchOption.AllDirectories));
         }
 
         [Fact]
