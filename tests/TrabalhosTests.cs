@@ -245,7 +245,7 @@ namespace Relatorios.Tests
         [Fact]
         public void Danfe()
         {
-            // The second product gives no name: it carries the first product's over.
+            // The second product gives no name: it stays empty.
             DataSet pedido = Pedido.Ler("DANFE", "numero", "1001", "destNome", "Hospital",
                 "produtoCodigo", "A1", "produtoNome", "luva", "produtoQuant", "10", "produtoAliqIcms", "18",
                 "produtoCodigo", "A2", "produtoQuant", "5", "produtoAliqIcms", "12");
@@ -255,7 +255,7 @@ namespace Relatorios.Tests
             DataTable produtos = Tabela(negocio.OrganizarDanfeProdutos(pedido), "DanfeProdutos", 2);
             Assert.Equal(new object[] { "A1", "LUVA", "10", "18" },
                 new[] { produtos.Rows[0]["produtoCodigo"], produtos.Rows[0]["produtoNome"], produtos.Rows[0]["produtoQuant"], produtos.Rows[0]["produtoAliqIcms"] });
-            Assert.Equal(new object[] { "A2", "LUVA", "5", "12" },
+            Assert.Equal(new object[] { "A2", "", "5", "12" },
                 new[] { produtos.Rows[1]["produtoCodigo"], produtos.Rows[1]["produtoNome"], produtos.Rows[1]["produtoQuant"], produtos.Rows[1]["produtoAliqIcms"] });
         }
 

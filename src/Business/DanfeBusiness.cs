@@ -15,8 +15,7 @@ namespace Relatorios.Business
     {
         /// <summary>
         /// These fields hold the latest value seen for each product column while
-        /// OrganizarDanfeProdutos walks the rows. They live on the instance, so a second call on
-        /// the same object starts from the previous call's values.
+        /// OrganizarDanfeProdutos walks the rows, and are reset after each product row.
         /// </summary>
         private string produtoCodigo;
         private string produtoNome;
@@ -249,9 +248,8 @@ namespace Relatorios.Business
                             }
                         }
                     }
-                    // A row is emitted for each closing field. Fields missing from a later product
-                    // carry over the previous product's values, because the fields are never
-                    // reset.
+                    // A row is emitted for each closing field. The fields are reset after it, so a
+                    // field missing from a product is empty.
                     if (Validar.Equals(true))
                     {
                         Indice = Indice + 1;
@@ -319,6 +317,8 @@ namespace Relatorios.Business
                         Row["produtoValorIcms"] = produtoValorIcms.ToUpper();
                         Row["produtoAliqIcms"] = produtoAliqIcms.ToUpper();
                         DtDanfeProdutos.Rows.Add(Row);
+                        produtoCodigo = produtoNome = produtoNcm = produtoCst = produtoCfop = produtoUnid = null;
+                        produtoQuant = produtoValorUnitario = produtoValorTotal = produtoBaseIcms = produtoValorIcms = produtoAliqIcms = null;
                     }
                 }
             }

@@ -7,8 +7,8 @@ namespace Relatorios.Business
     using Relatorios.Model;
 
     /// <summary>
-    /// Family planning term: one header row plus item rows. The item fields persist across calls on
-    /// the same instance.
+    /// Family planning term: one header row plus item rows. The item description persists across
+    /// items and calls on the same instance; quantity and value start empty for each item.
     /// </summary>
     public class TermoGalnezoBusiness
     {
@@ -122,6 +122,7 @@ namespace Relatorios.Business
                         row["numcontrol"] = numcontrol;
 
                         dt.Rows.Add(row);
+                        qtde = valor = null;
                     }
                 }
             }
