@@ -72,7 +72,7 @@ namespace Relatorios
 
             string pathLogoOperadora = ConfigurationSettings.AppSettings["ImagemLogotipo"];
             string pathLogoBanco = ConfigurationSettings.AppSettings["ImagemLogotipoBanco"];
-            string pathLogoRegAnvisa = ConfigurationSettings.AppSettings["ImagemRegistroANS"];
+            string pathImagemRegistroANS = ConfigurationSettings.AppSettings["ImagemRegistroANS"];
 
             string pathLogoBradesco = ConfigurationSettings.AppSettings["ImagemLogoBradesco"];
             string pathLogoRegistroANS = ConfigurationSettings.AppSettings["ImagemLogoRegANS"];
@@ -136,7 +136,7 @@ namespace Relatorios
 
                     this.Text = "Impressão Específica de Fatura - Cooperativa Exemplo";
                     listaParametros.Add(new ReportParameter("PathCedente", pathLogoBanco));
-                    listaParametros.Add(new ReportParameter("PathRegistroANS", pathLogoRegAnvisa));
+                    listaParametros.Add(new ReportParameter("PathRegistroANS", pathImagemRegistroANS));
                     break;
 
                 case "FATURAGERAL":
@@ -151,7 +151,7 @@ namespace Relatorios
 
                     this.Text = "Impressão de Fatura";
                     listaParametros.Add(new ReportParameter("PathLogoOperadora", pathLogoOperadora));
-                    listaParametros.Add(new ReportParameter("PathLogoRegistroAns", pathLogoRegAnvisa));
+                    listaParametros.Add(new ReportParameter("PathLogoRegistroAns", pathImagemRegistroANS));
                     if (strLogoBanco != "VAZIO") listaParametros.Add(new ReportParameter("PathLogoBanco", strLogoBanco));
                     else listaParametros.Add(new ReportParameter("PathLogoBanco", pathLogoBanco));
 
