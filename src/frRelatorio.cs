@@ -79,8 +79,6 @@ namespace Relatorios
 
             string pathImagemDANFE = ConfigurationSettings.AppSettings["ImagemDanfe"];
 
-            string strPathLogoOperadora = pathLogoOperadora;
-
             string strMimeType = string.Empty;
             string strEncoding = string.Empty;
             string strExtension = string.Empty;
@@ -92,7 +90,7 @@ namespace Relatorios
 
             // lista de ReportParameters
             List<ReportParameter> listaParametros = new List<ReportParameter>();
-            listaParametros.Add(new ReportParameter("Path", strPathLogoOperadora));
+            listaParametros.Add(new ReportParameter("Path", pathLogoOperadora));
 
             // gerar a visualização do relatorio
             if (iTipoExibicao == 1)
